@@ -72,6 +72,7 @@ namespace DALROLOR
             // 
             this.acquisitionCheckingToolStripMenuItem.Name = "acquisitionCheckingToolStripMenuItem";
             this.acquisitionCheckingToolStripMenuItem.Text = global::DALROLOR.Properties.Resources.FrmMain_acquisitionCheckingToolStripMenuItem_Text;
+            this.acquisitionCheckingToolStripMenuItem.Click += new System.EventHandler(this.acquisitionCheckingToolStripMenuItem_Click);
             // 
             // pictureBoxLogo
             // 
