@@ -64,7 +64,14 @@ namespace DALROLOR
                 var proc = new System.Diagnostics.ProcessStartInfo(System.Reflection.Assembly.GetEntryAssembly().CodeBase);
                 proc.UseShellExecute = true;
                 proc.Verb = "runas";
-                System.Diagnostics.Process.Start(proc);
+                try
+                {
+                    System.Diagnostics.Process.Start(proc);
+                }
+                catch (System.ComponentModel.Win32Exception)
+                {
+                    // The user cancelled the elevation prompt, or the copy could not be started.
+                }
 
                 Application.Exit();
                 return;

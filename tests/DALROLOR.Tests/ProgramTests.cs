@@ -3,6 +3,7 @@ using SYRIRO;
 using System;
 using System.Linq;
 using System.Reflection;
+using System.Security.Principal;
 using System.Windows.Forms;
 using Xunit;
 
@@ -42,6 +43,26 @@ namespace DALROLOR.Tests
             timer.Dispose();
             Assert.True(mainShown);
             Assert.True(splashClosed);
+        }
+
+        [Fact]
+        public void MainExitsWithoutErrorWhenTheElevatedCopyDoesNotStart()
+        {
+            // Mono counts root as administrator; as "nobody" Main asks for elevation, and Mono,
+            // which has no "runas", fails to start the copy, as Windows does when the user cancels.
+            AppDomain domain = AppDomain.CreateDomain("DALROLOR", null, AppDomain.CurrentDomain.SetupInformation);
+            domain.DoCallBack(OpenTheDisplay);
+            using (new WindowsIdentity("nobody").Impersonate())
+            {
+                domain.ExecuteAssembly(typeof(FrmMainCheck).Assembly.Location);
+            }
+            AppDomain.Unload(domain);
+        }
+
+        // Run while still root, who can read the display's authority file.
+        static void OpenTheDisplay()
+        {
+            new Form().Dispose();
         }
     }
 }
