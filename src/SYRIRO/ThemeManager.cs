@@ -25,9 +25,9 @@ namespace SYRIRO
         /// <summary>
         /// User controls get colours only; fonts and toolstrip tooltips are left as they are.
         /// </summary>
-        public static void ChangeTheme(UserControl form)
+        public static void ChangeTheme(UserControl userControl)
         {
-            ChangeTheme((ContainerControl)(form), false, false);
+            ChangeTheme((ContainerControl)(userControl), false, false);
         }
 
         public static void ChangeTheme(ContainerControl form, bool changeFont = true, bool changeTooltip = true)
@@ -61,8 +61,8 @@ namespace SYRIRO
 
                 if (item is ComboBox)
                 {
-                    ComboBox linkLabel = item as ComboBox;
-                    linkLabel.FlatStyle = FlatStyle.Flat;
+                    ComboBox comboBox = item as ComboBox;
+                    comboBox.FlatStyle = FlatStyle.Flat;
                 }
 
                 if (item is TextBox)
@@ -91,16 +91,16 @@ namespace SYRIRO
             }
         }
 
-        private static void ChangeBackForeColorToolStrip(ToolStrip menuStrip, bool changeFont = true, bool changeTooltip = true)
+        private static void ChangeBackForeColorToolStrip(ToolStrip toolStrip, bool changeFont = true, bool changeTooltip = true)
         {
-            menuStrip.Padding = new Padding(0) { Left = 10 };
+            toolStrip.Padding = new Padding(0) { Left = 10 };
             // The custom renderer draws no border and no separators, so separators only leave the
             // gap set by their margin.
-            menuStrip.Renderer = new ToolStripOverride();
+            toolStrip.Renderer = new ToolStripOverride();
 
             List<ToolStripItem> itemsIconToReload = new List<ToolStripItem>();
 
-            foreach (ToolStripItem item in menuStrip.Items)
+            foreach (ToolStripItem item in toolStrip.Items)
             {
                 if (item is ToolStripSeparator)
                 {
@@ -138,8 +138,8 @@ namespace SYRIRO
                 item.BackColor = Color.FromArgb(17, 17, 17);
                 item.ForeColor = Color.FromArgb(239, 244, 255);
 
-                item.DropDownClosed += fileToolStripMenuItem_DropDownClosed;
-                item.DropDownOpened += fileToolStripMenuItem_DropDownOpened;
+                item.DropDownClosed += MenuItem_DropDownClosed;
+                item.DropDownOpened += MenuItem_DropDownOpened;
             }
 
             foreach (ToolStripMenuItem item in items)
@@ -147,18 +147,18 @@ namespace SYRIRO
                 item.BackColor = Color.FromArgb(17, 17, 17);
                 item.ForeColor = Color.FromArgb(239, 244, 255);
 
-                item.MouseEnter += C_MouseEnter;
-                item.MouseLeave += C_MouseLeave;
+                item.MouseEnter += MenuItem_MouseEnter;
+                item.MouseLeave += MenuItem_MouseLeave;
             }
         }
 
-        private static void C_MouseLeave(object sender, EventArgs e)
+        private static void MenuItem_MouseLeave(object sender, EventArgs e)
         {
             ToolStripMenuItem menuItem = sender as ToolStripMenuItem;
             menuItem.ForeColor = Color.FromArgb(239, 244, 255);
         }
 
-        private static void C_MouseEnter(object sender, EventArgs e)
+        private static void MenuItem_MouseEnter(object sender, EventArgs e)
         {
             ToolStripMenuItem menuItem = sender as ToolStripMenuItem;
             // Hovered items switch their text to the background colour; MouseLeave switches it
@@ -166,13 +166,13 @@ namespace SYRIRO
             menuItem.ForeColor = Color.FromArgb(17, 17, 17);
         }
 
-        private static void fileToolStripMenuItem_DropDownOpened(object sender, EventArgs e)
+        private static void MenuItem_DropDownOpened(object sender, EventArgs e)
         {
             ToolStripMenuItem menuItem = sender as ToolStripMenuItem;
             menuItem.ForeColor = Color.FromArgb(17, 17, 17);
         }
 
-        private static void fileToolStripMenuItem_DropDownClosed(object sender, EventArgs e)
+        private static void MenuItem_DropDownClosed(object sender, EventArgs e)
         {
             ToolStripMenuItem menuItem = sender as ToolStripMenuItem;
             menuItem.ForeColor = Color.FromArgb(239, 244, 255);
