@@ -19,7 +19,7 @@ namespace SYRIRO
         private static int INCREASE_FONT_SIZE = 0;
         public static void ChangeTheme(Form form, bool changeFont = true, bool changeTooltip = true)
         {
-            ChangeTheme((ContainerControl)(form), changeFont, changeTooltip);
+            ChangeTheme((ContainerControl)form, changeFont, changeTooltip);
         }
 
         /// <summary>
@@ -27,7 +27,7 @@ namespace SYRIRO
         /// </summary>
         public static void ChangeTheme(UserControl userControl)
         {
-            ChangeTheme((ContainerControl)(userControl), false, false);
+            ChangeTheme(userControl, false, false);
         }
 
         public static void ChangeTheme(ContainerControl form, bool changeFont = true, bool changeTooltip = true)
@@ -97,8 +97,6 @@ namespace SYRIRO
             // The custom renderer draws no border and no separators, so separators only leave the
             // gap set by their margin.
             toolStrip.Renderer = new ToolStripOverride();
-
-            List<ToolStripItem> itemsIconToReload = new List<ToolStripItem>();
 
             foreach (ToolStripItem item in toolStrip.Items)
             {
